@@ -11,12 +11,12 @@ namespace ExpressiveAnnotations.Attributes
     /// </summary>
     public class RequiredIfAttribute : ValidationAttribute
     {
+        private readonly string expression;
+
         public RequiredIfAttribute(string expression)
         {
-            Expression = expression;
+            this.expression = expression;
         }
-
-        public string Expression { get; }
 
         protected override ValidationResult? IsValid(object? value, ValidationContext validationContext)
         {
@@ -27,7 +27,7 @@ namespace ExpressiveAnnotations.Attributes
 
             // The parser reads '…' as a character, so single quotes become double quotes.
             var condition = DynamicExpressionParser.ParseLambda(
-                validationContext.ObjectType, typeof(bool), Expression.Replace('\'', '"'));
+                validationContext.ObjectType, typeof(bool), expression.Replace('\'', '"'));
             if ((bool)condition.Compile().DynamicInvoke(validationContext.ObjectInstance)!)
             {
                 return new ValidationResult(ErrorMessage, new[] { validationContext.MemberName! });
