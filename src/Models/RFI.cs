@@ -76,7 +76,7 @@ namespace TalnoZa.Shared.Models
         /// present.
         /// </summary>
         [FutureDateValidator(ErrorMessage = "Assigned Date cannot be in future")]
-        [RequiredIf("RFIId != 0 && (AssignedAnalyst != null || AssignedAnalyst !='')", ErrorMessage = "Please update Assigned-Date when assigning Analyst to RFI")]
+        [RequiredIf("RFIId != 0 && (AssignedAnalyst != null && AssignedAnalyst !='')", ErrorMessage = "Please update Assigned-Date when assigning Analyst to RFI")]
         public DateTime? AnalystAssignedDate { get; set; }
         /// <summary>
         /// Analyst comments are required on every update of an existing RFI.

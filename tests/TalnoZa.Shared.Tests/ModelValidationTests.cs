@@ -196,13 +196,15 @@ namespace TalnoZa.Shared.Tests
         }
 
         [Fact]
-        public void Rfi_UpdateNeedsCommentsAnalystAndAssignedDate()
+        public void Rfi_UpdateNeedsCommentsAnalyst_AssignedDateOnlyOnceAssigned()
         {
             var update = NewRfi();
             update.RFIId = 7;
+            AssertErrors(update, "AnalystComments: " + UpdateComments, "AssignedAnalyst: " + AssignAnalyst);
+
+            update.AssignedAnalyst = "Jo";
             AssertErrors(update,
                 "AnalystComments: " + UpdateComments,
-                "AssignedAnalyst: " + AssignAnalyst,
                 "AnalystAssignedDate: Please update Assigned-Date when assigning Analyst to RFI");
         }
 
