@@ -14,9 +14,9 @@ namespace TalnoZa.Shared.CustomValidators
             if (value != null && value != "")
             {
                 // GetProperty returns null for an unknown propertyName, which throws here.
-                var text2 = validationContext.ObjectType.GetProperty(propertyName).GetValue(validationContext.ObjectInstance);
+                var otherValue = validationContext.ObjectType.GetProperty(propertyName).GetValue(validationContext.ObjectInstance);
 
-                if (text2 == null || text2 == "")
+                if (otherValue == null || otherValue == "")
                 {
                     return null;
                 }
